@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Threading.Tasks;
 using NSwag.CodeGeneration.OperationNameGenerators;
 using NSwag.CodeGeneration.TypeScript;
@@ -17,8 +18,10 @@ public static class NSwagExtensions
             switch (node.Key.ToString())
             {
                 case "TypeScriptVersion":
+                    settings.TypeScriptGeneratorSettings.TypeScriptVersion = decimal.Parse(node.Value.ToString(), CultureInfo.InvariantCulture);
                     break;
                 case "GenerateClientInterface":
+                    settings.GenerateClientInterfaces = bool.Parse(node.Value.ToString());
                     break;
             }
         }
